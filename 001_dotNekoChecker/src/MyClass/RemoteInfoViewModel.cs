@@ -1,0 +1,52 @@
+using System.Collections.ObjectModel;
+
+namespace dotNekoChecker.MyClass
+{
+    //   リモートインジケータ情報ファイル 読み書き用クラス
+    public class RemoteInfoViewModel : ModelBase
+    {
+
+        private string _jsonFilePath = "";
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public RemoteInfoViewModel()
+        {
+        }
+
+        /// <summary>
+        /// リモート情報
+        /// </summary>
+        public ObservableCollection<RemoteInfoModel.RemoteInfo> Items
+        {
+            get
+            {
+                RemoteInfoModel rm = new RemoteInfoModel();
+                rm.DeSirializeJsonData();
+                return rm.Items;
+            }
+
+            set
+            {
+                RemoteInfoModel rm = new RemoteInfoModel();
+                rm.Items = value;
+            }
+        }
+
+        /// <summary>
+        /// リモート情報 Jsonファイルパス
+        /// </summary>
+        public string JsonFilePath
+        {
+            get {
+                RemoteInfoModel rm = new RemoteInfoModel();
+                _jsonFilePath = rm.JsonFilePath;
+                return _jsonFilePath; 
+            }
+
+            set { _jsonFilePath = value; }
+        }
+
+    }
+}
