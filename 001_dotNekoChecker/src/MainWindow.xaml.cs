@@ -51,7 +51,11 @@ namespace dotNekoChecker
                 CommandBindings.Add(new CommandBinding(MyKeyBindCommands.Start,
                     (e, i) =>
                     {
-                        btnDetect_Click(new object(), new RoutedEventArgs());
+                        // 検出中(ボタン無効)は二重に開始しない
+                        if (btnDetect.IsEnabled)
+                        {
+                            btnDetect_Click(new object(), new RoutedEventArgs());
+                        }
                     }
                 ));
 
@@ -446,7 +450,7 @@ namespace dotNekoChecker
                             keyVersion = tmp01.Substring(tmp01.Length - 1, 1);
                         }
 
-                        if (spKey != null && (keyVersion != "1" || keyVersion != "2" || keyVersion != "3"))
+                        if (spKey != null && (keyVersion == "1" || keyVersion == "2" || keyVersion == "3"))
                         {
                             sb.Append(ConstDefine.STR_DOT_NET_TITLE + "1.0  SP" + keyVersion + "\r\n");
                         }
@@ -477,6 +481,7 @@ namespace dotNekoChecker
                                     .OpenSubKey(ConstDefine.SUB_KEY_V1_1_X64);
                     if (ndpVKey != null)
                     {
+                        keyName = "v1.1";
                         if (ndpVKey.GetValue("Install", "0").ToString() == "0")
                         {
                             msg = GetDotNetVersion(ndpVKey, keyName, ConstDefine.SUB_KEY_CLIENT);
@@ -811,6 +816,7 @@ namespace dotNekoChecker
                         if (verStr.StartsWith("4.0."))
                         {
                             keyName = ConstDefine.SMS_A00_REGKEY_V40_STR;
+                            retStr = ConstDefine.STR_DOT_NET_TITLE + keyName + "  (" + verStr + ")\r\n";
                         }
                         else
                         {

@@ -786,7 +786,7 @@ namespace dotNekoChecker.MyClass
         private RemoteInfoData _rInfo;
         /// <summary>
         /// JSON path read from the settings in the constructor. It can be set directly through
-        /// JsonFilePath, but that getter re-reads the settings and overwrites it.
+        /// JsonFilePath; that getter re-reads the settings only while no path is held.
         /// </summary>
         string _jsonFilePath = "";
 
@@ -822,7 +822,7 @@ namespace dotNekoChecker.MyClass
                         // bool.ToString gives "True" or "False", so ToLower is needed to produce
                         // JSON literals.
                         sb.Append("\t\t\t\"Enable\": " + InfoData.Enable.ToString().ToLower() + ",\n");
-                        sb.Append("\t\t\t\"Name\": \"" + InfoData.Name + "\"\n");
+                        sb.Append("\t\t\t\"Name\": \"" + (InfoData.Name ?? "").Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"\n");
                         if (i < _rInfo.RemoteInfo.Count())
                         {
                             sb.Append("\t\t},\n");
@@ -841,11 +841,14 @@ namespace dotNekoChecker.MyClass
                 }
                 jsonString = sb.ToString();
                 // Overwrites the file (append is false) with UTF-8 text that starts with a byte
-                // order mark, which the StreamReader in DeSirializeJsonData detects. This write
-                // sits outside the try, so an empty or invalid path throws to the caller.
-                using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_jsonFilePath, false, System.Text.Encoding.UTF8))
+                // order mark, which the StreamReader in DeSirializeJsonData detects. Like the reader,
+                // it skips the file when no path is set; an invalid path throws to the caller.
+                if (_jsonFilePath.Trim() != "")
                 {
-                    sw.Write(jsonString);
+                    using (System.IO.StreamWriter sw = new System.IO.StreamWriter(_jsonFilePath, false, System.Text.Encoding.UTF8))
+                    {
+                        sw.Write(jsonString);
+                    }
                 }
                 // Goes through the RemoteJsonData setter for its PropertyChanged("Items")
                 // notification; the object it passes is the one already held.
@@ -876,16 +879,19 @@ namespace dotNekoChecker.MyClass
                 _rInfo = value;
                 if (this.PropertyChanged != null)
                 {
-                    this.PropertyChanged(this.PropertyChanged, new System.ComponentModel.PropertyChangedEventArgs("Items"));
+                    this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs("Items"));
                 }
             }
         }
         public string JsonFilePath { 
             get {
-                // Each read re-fetches the path from the settings file, replacing any value
-                // assigned through the setter.
-                AppConfigXml ac = AppConfigXml.Instance;
-                _jsonFilePath = ac.GetAppConfXmlJsonFilePath();
+                // Re-fetches the path from the settings file only while none is held, so a value
+                // assigned through the setter is kept.
+                if (_jsonFilePath.Trim() == "")
+                {
+                    AppConfigXml ac = AppConfigXml.Instance;
+                    _jsonFilePath = ac.GetAppConfXmlJsonFilePath();
+                }
                 return _jsonFilePath; } 
             set {
                 _jsonFilePath = value; } }
@@ -983,13 +989,16 @@ namespace dotNekoChecker.MyClass
             get
             {
                 RemoteInfoModel _rInfoM = new RemoteInfoModel();
-                _jsonFilePath = _rInfoM.JsonFilePath;
-                return _jsonFilePath;
+                if (_jsonFilePath.Trim() != "")
+                {
+                    _rInfoM.JsonFilePath = _jsonFilePath;
+                }
+                return _rInfoM.JsonFilePath;
             }
             set
             {
-                // The getter re-reads the path from the settings, so a value stored here is
-                // replaced on the next read and does not change where Items loads or saves.
+                // The getter returns a value stored here, else the path from the settings; it
+                // does not change where Items loads or saves.
                 _jsonFilePath = value;
 
             }

@@ -107,9 +107,13 @@ namespace dotNekoChecker.MyClass
                 // JSON文字列取得
                 string jVal = str.ToString();
 
-                using (StreamWriter strWriter = new StreamWriter(_jsonFilePath, false, Encoding.UTF8))
+                // パス未設定なら書き込まない(読み込み側と同じ)
+                if (_jsonFilePath.Trim() != "")
                 {
-                    strWriter.Write(jVal);
+                    using (StreamWriter strWriter = new StreamWriter(_jsonFilePath, false, Encoding.UTF8))
+                    {
+                        strWriter.Write(jVal);
+                    }
                 }
 
 
@@ -148,8 +152,12 @@ namespace dotNekoChecker.MyClass
         public string JsonFilePath
         {
             get {
-                AppConfigXml axml = AppConfigXml.Instance;
-                _jsonFilePath = axml.GetAppConfXmlJsonFilePath(); 
+                // 未設定のときだけ設定ファイルから読み直す(セットされた値は残す)
+                if (_jsonFilePath.Trim() == "")
+                {
+                    AppConfigXml axml = AppConfigXml.Instance;
+                    _jsonFilePath = axml.GetAppConfXmlJsonFilePath(); 
+                }
                 return _jsonFilePath; 
             }
 

@@ -41,8 +41,11 @@ namespace dotNekoChecker.MyClass
         {
             get {
                 RemoteInfoModel rm = new RemoteInfoModel();
-                _jsonFilePath = rm.JsonFilePath;
-                return _jsonFilePath; 
+                if (_jsonFilePath.Trim() != "")
+                {
+                    rm.JsonFilePath = _jsonFilePath;
+                }
+                return rm.JsonFilePath;
             }
 
             set { _jsonFilePath = value; }
