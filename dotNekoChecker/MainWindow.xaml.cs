@@ -145,8 +145,7 @@ namespace dotNekoChecker
                 tabItemRemote.Height = 0.0;
                 tabItemDeadPixcelChecck.Height = 0.0;
 
-                RoutedEventArgs rrgs = new RoutedEventArgs();
-                radSelectHost_Clicked(sender, rrgs);
+                radSelectHost_Clicked(sender, new RoutedEventArgs());
 
                 AppConfigXml xmlConf = AppConfigXml.Instance;
 
@@ -1062,7 +1061,7 @@ namespace dotNekoChecker
 
         #region JSONデータ読み書きのためのメソッド群
 
-        // No.1 データバインディング
+        // データバインディング
         /// <summary>
         /// JSON => C#オブジェクトにデシリアライズ 
         /// </summary>
@@ -1294,11 +1293,11 @@ namespace dotNekoChecker
             try
             {
                 var dg = (DataGrid)sender;
-                var dgc = (DataGridColumn)dg.CurrentColumn;
+                var dgc = dg.CurrentColumn;
                 if ((string)dgc.Header == ConstDefine.SMS_A01_COL_HEADER_00_STR)
                 {
                     var chk = (CheckBox)dg.CurrentColumn.GetCellContent(dataGridRemoteList.SelectedItem);
-                    int selBox = (int)dataGridRemoteList.SelectedIndex;
+                    int selBox = dataGridRemoteList.SelectedIndex;
                     if (chk.IsChecked.Value)
                     {
                         ((ObservableCollection<RemoteInfoModel.RemoteInfo>)dataGridRemoteList.ItemsSource)[selBox].Enable = false;

@@ -90,11 +90,11 @@ namespace dotNekoChecker.MyClass
 
                 // path
                 IEnumerable<XElement> info = from p in _doc.Descendants("JsonPath") select p;
-                _jsonFilePath = info.ElementAt(0).Value.ToString();
+                _jsonFilePath = info.ElementAt(0).Value;
 
                 // DeadPixcel
                 info = from p in _doc.Descendants("DeadPixcelBackColor") select p;
-                _DeadPixcelBackColor = info.ElementAt(0).Value.ToString();
+                _DeadPixcelBackColor = info.ElementAt(0).Value;
 
                 return true;
             }
@@ -121,7 +121,7 @@ namespace dotNekoChecker.MyClass
 
                 // path
                 IEnumerable<XElement> info = from p in _doc.Descendants("JsonPath") select p;
-                _jsonFilePath = info.ElementAt(0).Value.ToString();
+                _jsonFilePath = info.ElementAt(0).Value;
 
                 return _jsonFilePath;
             }
@@ -173,8 +173,6 @@ namespace dotNekoChecker.MyClass
             try
             {
                 XElement _doc = XElement.Load(ConstDefine.APPCONF_XML_FILE_NAME);
-
-                IEnumerable<XElement> elements = _doc.Elements("AppConfigs");
                 _doc.SetElementValue("JsonPath", fname);
 
                 _doc.Save(ConstDefine.APPCONF_XML_FILE_NAME);
@@ -208,7 +206,7 @@ namespace dotNekoChecker.MyClass
                     XElement _doc = XElement.Load(ConstDefine.APPCONF_XML_FILE_NAME);
 
                     IEnumerable<XElement> elements = from p in _doc.Descendants("DeadPixcelBackColor") select p;
-                    _DeadPixcelBackColor = elements.ElementAt(0).Value.ToString();
+                    _DeadPixcelBackColor = elements.ElementAt(0).Value;
                     return _DeadPixcelBackColor;
 
                 }
@@ -225,8 +223,6 @@ namespace dotNekoChecker.MyClass
                 try
                 {
                     XElement _doc = XElement.Load(ConstDefine.APPCONF_XML_FILE_NAME);
-
-                    IEnumerable<XElement> elements = _doc.Elements("AppConfigs");
 
                     _doc.SetElementValue("DeadPixcelBackColor", value);
 
@@ -299,8 +295,6 @@ namespace dotNekoChecker.MyClass
                 from p in _doc.Elements("Employee")
                 where (int)p.Element("ID") == 438
                 select p;
-
-                cnt.Where(Employee => (int)Employee.Element("ID") == 438);
 
                 if (cnt.Count() > 0)
                 {

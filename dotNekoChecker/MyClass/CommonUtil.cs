@@ -79,7 +79,7 @@ namespace dotNekoChecker.MyClass
         public static string getUserCurrentDir(SmsAppFolder saf)
         {
 
-            string ClientVer = "dotNekoChecker";
+            string AppDirName = "dotNekoChecker";
             string SubDirName = null;
             try
             {
@@ -104,7 +104,7 @@ namespace dotNekoChecker.MyClass
                 {
                     case SmsAppFolder.ApplicationData:
                         SubDirName =
-                            SubDirName + "\\AlneTra\\" + ClientVer;
+                            SubDirName + "\\AlneTra\\" + AppDirName;
                         break;
                     case SmsAppFolder.LocalApplicationData:
                     case SmsAppFolder.LocalApplicationDataTemp:
@@ -417,12 +417,12 @@ namespace dotNekoChecker.MyClass
                 IEnumerable<System.Xml.Linq.XElement> addr = from p in appconfig.Descendants("JsonPath")
                                                              select p;
 
-                _jsonFilePath = addr.ElementAt(0).Value.ToString();
+                _jsonFilePath = addr.ElementAt(0).Value;
 
                 addr = from p in appconfig.Descendants("DeadPixcelBackColor")
                        select p;
 
-                _DeadPixcelBackColor = addr.ElementAt(0).Value.ToString();
+                _DeadPixcelBackColor = addr.ElementAt(0).Value;
 
                 return true;
             }
@@ -450,7 +450,7 @@ namespace dotNekoChecker.MyClass
                 IEnumerable<System.Xml.Linq.XElement> addr = from p in appconfig.Descendants("JsonPath")
                                                              select p;
 
-                _jsonFilePath = addr.ElementAt(0).Value.ToString();
+                _jsonFilePath = addr.ElementAt(0).Value;
 
                 return _jsonFilePath;
             }
@@ -502,7 +502,6 @@ namespace dotNekoChecker.MyClass
             try
             {
                 System.Xml.Linq.XElement appconfig = System.Xml.Linq.XElement.Load(_appConfPath);
-                System.Xml.Linq.XElement apconfigs = appconfig.Elements("AppConfigs").FirstOrDefault();
                 appconfig.SetElementValue("JsonPath", fname);
                 appconfig.Save(_appConfPath);
                 _jsonFilePath = fname;
@@ -539,7 +538,7 @@ namespace dotNekoChecker.MyClass
                     IEnumerable<System.Xml.Linq.XElement> addr = from p in appconfig.Descendants("DeadPixcelBackColor")
                                                                  select p;
 
-                    _DeadPixcelBackColor = addr.ElementAt(0).Value.ToString();
+                    _DeadPixcelBackColor = addr.ElementAt(0).Value;
 
                     return _DeadPixcelBackColor;
                 }
@@ -558,7 +557,6 @@ namespace dotNekoChecker.MyClass
                     // field changes only after a successful save, and a failure is reported only
                     // by a message box, since a setter returns nothing.
                     System.Xml.Linq.XElement appconfig = System.Xml.Linq.XElement.Load(_appConfPath);
-                    System.Xml.Linq.XElement apconfigs = appconfig.Elements("AppConfigs").FirstOrDefault();
                     appconfig.SetElementValue("DeadPixcelBackColor", value);
                     appconfig.Save(_appConfPath);
                     _DeadPixcelBackColor = value;
